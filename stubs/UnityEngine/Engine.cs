@@ -70,6 +70,15 @@ namespace UnityEngine {
 			builders [name] ();
 		}
 
+		// The object of that name, active or not, or null.
+		public static GameObject Find (string name) {
+			foreach (GameObject go in objects) {
+				if (go.name == name)
+					return go;
+			}
+			return null;
+		}
+
 		// The scripts' MonoBehaviours that get messages now: on active objects, and enabled.
 		static List<MonoBehaviour> Live () {
 			List<MonoBehaviour> live = new List<MonoBehaviour> ();
