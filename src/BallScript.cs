@@ -1393,9 +1393,6 @@ public class BallScript : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// objCollider_audio is not stopped here, so obstacle hits can still play when muted.
-	/// </summary>
 	void MuteAllSounds(){
 		ballTouchingGround_audio.Stop ();
 		basketAndar_audio.Stop ();
@@ -1406,6 +1403,7 @@ public class BallScript : MonoBehaviour {
 		perfectScore_audio.Stop ();
 		coinCollider_audio.Stop ();
 		lifeCollider_audio.Stop ();
+		objCollider_audio.Stop ();
 	}
 
 
