@@ -44,7 +44,7 @@ public static class Program {
 			if (ball == null)
 				return "no ball in this scene";
 			string message = verb == "collide" ? "OnCollisionEnter2D" : verb == "enter" ? "OnTriggerEnter2D" : "OnTriggerExit2D";
-			return Engine.Contact (ball, Engine.Find (arg), message) ? "the ball met " + arg : arg + " has no collider";
+			return Engine.Contact (ball, Engine.Find (arg), message) ? "the ball met " + arg : arg + " is not there to meet (inactive, or no enabled collider)";
 		case "show":
 			return Show (Engine.Find (arg));
 		case "scene":

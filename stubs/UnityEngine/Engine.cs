@@ -162,11 +162,11 @@ namespace UnityEngine {
 		}
 
 		// One frame in which obj meets other: "OnCollisionEnter2D", "OnTriggerEnter2D" or
-		// "OnTriggerExit2D" on obj's scripts. False where other has no collider.
+		// "OnTriggerExit2D" on obj's scripts. False where other is not active with an enabled collider.
 		public static bool Contact (GameObject obj, GameObject other, string message) {
-			Collider2D collider = other == null ? null : other.GetComponent<Collider2D> ();
-			if (collider == null)
+			if (other == null || !other.activeInHierarchy || !HasEnabledCollider (other))
 				return false;
+			Collider2D collider = other.GetComponent<Collider2D> ();
 			object arg = message == "OnCollisionEnter2D" ? (object)new Collision2D (other) : collider;
 			Frame (() => Send (obj, message, arg));
 			return true;
