@@ -173,7 +173,7 @@ public static class Scenes {
 		b.tokri_eyeL = Art ("eye_l_1");
 		b.tokri_eyelash = Art ("eyelash_1");
 		b.tokri_cloth = With<CircleCollider2D> (Art ("cloth_new_1"));
-		b.tokri_hands = Art ("hands_new_1");
+		b.tokri_hands = Art ("hands_new_1", "normalHands");
 		b.tokri_scoreAnim = Text ("tokri_scoreAnim");
 		b.score_animator = b.tokri_scoreAnim.AddComponent<Animator> ();
 
