@@ -29,11 +29,6 @@ namespace UnityEngine {
 			builders [name] = build;
 		}
 
-		internal static int SceneIndex (string name) {
-			int index;
-			return name != null && indices.TryGetValue (name, out index) ? index : -1;
-		}
-
 		// Starts afresh with the PlayerPrefs of that file and loads the scene of build index 0.
 		public static void Begin (string prefsFile) {
 			Unload ();
@@ -99,7 +94,7 @@ namespace UnityEngine {
 		public static void Frame (Action input = null) {
 			frame++;
 			foreach (MonoBehaviour m in Live ()) {
-				if (!m.started && !m.destroyed) {
+				if (!m.started) {
 					m.started = true;
 					m.Send ("Start");
 				}
@@ -107,7 +102,7 @@ namespace UnityEngine {
 			if (input != null)
 				input ();
 			foreach (MonoBehaviour m in Live ()) {
-				if (m.started && !m.destroyed && !m.gameObject.destroyed)
+				if (m.started && m.enabled && m.gameObject.activeInHierarchy)
 					m.Send ("Update");
 			}
 			foreach (Coroutine co in coroutines.ToArray ()) {

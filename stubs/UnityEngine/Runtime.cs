@@ -8,15 +8,6 @@ namespace UnityEngine {
 		internal static double gameTime;
 		public static float timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
-
-		// Scaled game time since the first scene loaded.
-		public static float time {
-			get { return (float)gameTime; }
-		}
-
-		public static float deltaTime {
-			get { return Engine.frameTime * timeScale; }
-		}
 	}
 
 	public static class Input {
@@ -96,11 +87,8 @@ namespace UnityEngine {
 		}
 	}
 
-	public class YieldInstruction {
-	}
-
 	// Waits scaled game time.
-	public sealed class WaitForSeconds : YieldInstruction {
+	public sealed class WaitForSeconds {
 		internal readonly float seconds;
 
 		public WaitForSeconds (float seconds) {
@@ -110,7 +98,7 @@ namespace UnityEngine {
 
 	// A scene loading in the background: progress climbs over a few frames and holds at 0.9 until
 	// allowSceneActivation is true; the scene then activates on a later frame and isDone turns true.
-	public class AsyncOperation : YieldInstruction {
+	public class AsyncOperation {
 		internal readonly int buildIndex;
 		int steps;
 		bool allowedBefore;

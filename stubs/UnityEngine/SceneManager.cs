@@ -3,7 +3,6 @@ namespace UnityEngine.SceneManagement {
 
 	public struct Scene {
 		public string name { get; internal set; }
-		public int buildIndex { get; internal set; }
 	}
 
 	public static class SceneManager {
@@ -18,7 +17,7 @@ namespace UnityEngine.SceneManagement {
 		}
 
 		public static Scene GetActiveScene () {
-			return new Scene { name = Engine.sceneName, buildIndex = Engine.SceneIndex (Engine.sceneName) };
+			return new Scene { name = Engine.sceneName };
 		}
 	}
 }
