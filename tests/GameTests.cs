@@ -202,8 +202,10 @@ public class GameTests : Play {
 	}
 
 	[Fact]
-	public void WallsFloorAndSlowMotion () {
+	public void WallsFloorObstaclesAndSlowMotion () {
 		Load (Scenes.game);
+		Meet ("rocket", "OnCollisionEnter2D");
+		Assert.True (Playing ("objCollider_audio"));
 		Meet ("Border_Right_trg", "OnTriggerEnter2D");
 		PhysicsMaterial2D material = Body.sharedMaterial;
 		Assert.Equal (0.7f, material.bounciness);
