@@ -24,7 +24,7 @@ public static class Program {
 		return float.Parse (text, CultureInfo.InvariantCulture);
 	}
 
-	public static string Command (string verb, string arg) {
+	static string Command (string verb, string arg) {
 		GameObject ball = GameObject.Find ("theBall");
 		switch (verb) {
 		case "wait":

@@ -101,7 +101,7 @@ namespace UnityEngine {
 	public class Collision2D {
 		public readonly GameObject gameObject;
 
-		public Collision2D (GameObject other) {
+		internal Collision2D (GameObject other) {
 			gameObject = other;
 		}
 	}

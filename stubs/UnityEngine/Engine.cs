@@ -9,7 +9,7 @@ namespace UnityEngine {
 
 	public static class Engine {
 		// Real seconds per frame.
-		public const float frameTime = 0.02f;
+		const float frameTime = 0.02f;
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine> ();
 		static readonly Dictionary<string, int> indices = new Dictionary<string, int> ();

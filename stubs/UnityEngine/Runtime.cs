@@ -56,8 +56,6 @@ namespace UnityEngine {
 			List<string> lines = new List<string> ();
 			foreach (KeyValuePair<string, object> kv in values)
 				lines.Add ((kv.Value is int ? "i" : "s") + "\t" + kv.Key + "\t" + kv.Value);
-			string dir = Path.GetDirectoryName (Path.GetFullPath (file));
-			Directory.CreateDirectory (dir);
 			File.WriteAllLines (file, lines);
 		}
 
