@@ -236,6 +236,7 @@ public class store_BasketScript : MonoBehaviour
 
     private void OnMouseDown()
 	{ 
+        coins = PlayerPrefs.GetInt("Coins");
 
         // The scene buttons reload the ball shop or this basket shop; the checks below still run
         // in the same click because there is no return.

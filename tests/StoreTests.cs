@@ -28,6 +28,10 @@ public class StoreTests : Play {
 		Assert.Equal ("basket_B", PlayerPrefs.GetString ("choosenBasket"));
 		Assert.True (Shown ("selected_button"));
 		Assert.Equal ("MR.STUART IS READY TO PLAY", Text ("text_field_basket"));
+		Click ("basket_C");
+		Assert.True (Shown ("locked_button"));
+		Assert.False (Click ("buy_button"));
+		Assert.Equal (50, PlayerPrefs.GetInt ("Coins"));
 
 		Click ("menu_ballBtn_basket");
 		Assert.Equal ("Store", Scene);
