@@ -20,15 +20,18 @@ public static class Program {
 		}
 	}
 
-	static float Number (string text) {
-		return float.Parse (text, CultureInfo.InvariantCulture);
+	static bool Number (string text, out float value) {
+		return float.TryParse (text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
 	static string Command (string verb, string arg) {
 		GameObject ball = GameObject.Find ("theBall");
+		float x, y;
 		switch (verb) {
 		case "wait":
-			Engine.Run (Number (arg));
+			if (!Number (arg, out x))
+				break;
+			Engine.Run (x);
 			return "waited " + arg + " s";
 		case "click":
 			return Engine.Click (Engine.Find (arg)) ? "clicked " + arg : arg + " takes no clicks";
@@ -36,7 +39,9 @@ public static class Program {
 		case "drag":
 		case "release":
 			string[] xy = arg.Split (' ', StringSplitOptions.RemoveEmptyEntries);
-			Engine.Pointer (verb != "release", Number (xy [0]), Number (xy [1]));
+			if (xy.Length != 2 || !Number (xy [0], out x) || !Number (xy [1], out y))
+				break;
+			Engine.Pointer (verb != "release", x, y);
 			return verb + " at " + arg;
 		case "collide":
 		case "enter":

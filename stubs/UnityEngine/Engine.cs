@@ -17,6 +17,8 @@ namespace UnityEngine {
 		internal static string sceneName, pendingScene;
 		internal static AsyncOperation loading;
 		internal static int frame;
+		// True where a scene swap has already begun the next frame.
+		static bool ahead;
 
 		// Where the scripts' printed lines, scene changes, ad requests and exceptions go.
 		public static Action<string> log;
@@ -63,6 +65,8 @@ namespace UnityEngine {
 			sceneName = name;
 			Log ("scene: " + name);
 			builders [name] ();
+			StartFrame ();
+			ahead = true;
 		}
 
 		// The object of that name, active or not, or null.
@@ -89,9 +93,8 @@ namespace UnityEngine {
 			return live;
 		}
 
-		// One frame: Start where it has not run, the input of this frame, Update, coroutines,
-		// background loading, then a scene swap that was asked for.
-		public static void Frame (Action input = null) {
+		// Begins a frame: counts it and calls Start where it has not run.
+		static void StartFrame () {
 			frame++;
 			foreach (MonoBehaviour m in Live ()) {
 				if (!m.started) {
@@ -99,6 +102,15 @@ namespace UnityEngine {
 					m.Send ("Start");
 				}
 			}
+		}
+
+		// One frame: Start where it has not run, the input of this frame, Update, coroutines,
+		// background loading, then a scene swap that was asked for. The swap begins the next
+		// frame, so the new scene's scripts have started when Frame returns, as a player sees it.
+		public static void Frame (Action input = null) {
+			if (!ahead)
+				StartFrame ();
+			ahead = false;
 			if (input != null)
 				input ();
 			foreach (MonoBehaviour m in Live ()) {
@@ -116,12 +128,12 @@ namespace UnityEngine {
 				}
 				loading = null;
 			}
+			Time.gameTime += frameTime * Time.timeScale;
 			if (pendingScene != null) {
 				string name = pendingScene;
 				pendingScene = null;
 				Load (name);
 			}
-			Time.gameTime += frameTime * Time.timeScale;
 		}
 
 		// Runs frames for that many real seconds.
