@@ -342,9 +342,9 @@ public class BallScript : MonoBehaviour {
 		if (PlayerPrefs.GetString ("isvolMasterOn") == "off") {
 			MuteAllSounds ();
 		}
-		// lerp_time is a decimal so repeated +0.02/+0.04 steps stay exact and this equality test
-		// can actually hit 0.98.
-		if (lerp_time == 0.98M) {
+		// lerp_time is a decimal so repeated +0.02/+0.04 steps stay exact; a +0.04 step can pass
+		// 0.98 without landing on it.
+		if (lerp_time >= 0.98M) {
 			lerp_time = 0;
 		}
 
@@ -526,8 +526,7 @@ public class BallScript : MonoBehaviour {
 				scoreCounter++;
 				lerp_time += 0.02M;
 				basketAndar_audio.Play ();
-				// Rounding keeps lerp_time at two decimal places, matching the equality check in
-				// Update.
+				// Rounding keeps lerp_time at two decimal places, matching the check in Update.
 				lerp_time = Math.Round (lerp_time, 2);
 				// isPerfect is reset to true so the next shot starts perfect until a rim is
 				// touched.
@@ -789,7 +788,7 @@ public class BallScript : MonoBehaviour {
 						StartCoroutine (ObscircleRot (0.01f));
 					} else if (randObs_Decider == 2) {
 						StartCoroutine (penduWork ());
-					} else if (randObs_Decider == 4) {
+					} else if (randObs_Decider == 3) {
 						StartCoroutine (horizontal_obs ());
 					}
 				}
@@ -988,7 +987,8 @@ public class BallScript : MonoBehaviour {
 			rocketPosY = new Vector3 (0, theCamera.transform.position.y - 3, 0);
 			float rocketxValRight = 3.6f;
 			float y_height = 0.1f;
-			// The rocket's x scale is negated so it faces the right-to-left direction.
+			// The rocket's x scale is negated so it faces the right-to-left direction, and negated
+			// back when the flight ends.
 			rocket.transform.localScale = new Vector3 (-rocket.transform.localScale.x,rocket.transform.localScale.y,rocket.transform.localScale.z);
 			for (int rocketctr = 1; rocketctr > 0; rocketctr++) {
 				rocketxValRight -= 0.02f;
@@ -1001,6 +1001,7 @@ public class BallScript : MonoBehaviour {
 				} else {
 					rocket_anim.SetBool ("rocket_show", false);
 					rocketxValRight = 3.6f;
+					rocket.transform.localScale = new Vector3 (-rocket.transform.localScale.x,rocket.transform.localScale.y,rocket.transform.localScale.z);
 					break;
 				}
 			}
@@ -1086,15 +1087,16 @@ public class BallScript : MonoBehaviour {
 	IEnumerator ObscircleRot(float rotwaitsecs){
 		obs_circle.SetActive (true);
 		heythere += 1;
+		int run = heythere;
 		// rotFactor is reset to 1 here. Update then adds 0.5 to 5 degrees per frame depending on
 		// score, so the circle spins faster later in the run.
 		rotFactor = 1;
 		circleRot = 1;
 		rotwaitsecs = 0.01f;
 		circleRot = 1;	
-		// circleRot only increases, so this loop keeps the circle on the current basket for as
-		// long as the coroutine runs.
-		while (circleRot > 0) {
+		// circleRot only increases, so this loop keeps the circle on the current basket until the
+		// circle is chosen again and a newer run takes over.
+		while (circleRot > 0 && run == heythere) {
 				obs_circle.transform.position = tokri_back.transform.position;
 				obs_circle.transform.rotation = Quaternion.Euler (0, 0, rotFactor);
 				rotwaitsecs = 0.01f;

@@ -79,8 +79,7 @@ public class store_BasketScript : MonoBehaviour
 
         coin_counter.GetComponent<TextMesh>().text = coins.ToString();
 
-        // Start always begins with only the tick shown; the unlock blocks below may also show the
-        // select button.
+        // Start always shows only the tick: the highlighted basket is the one in play.
         hideAll_ActionButton();
         showTick_ActionBtn();
 
@@ -172,20 +171,22 @@ public class store_BasketScript : MonoBehaviour
             }
         }
 
-        // The unlock checks run after the selection block and set the animation and text again, so
-        // when B or C is unlocked they override what the selection block chose; the text block
-        // below then restores the text for the selected basket.
+        // The unlock checks run after the selection block and set the text again, so when B or C
+        // is unlocked they override the text the selection block chose; the text block below then
+        // restores the text for the selected basket. The animation follows only the selected basket.
         if (PlayerPrefs.GetString("isBasketB_unlocked") == "yes")
         {
             //ANIMATION
-            basket_anim.SetBool("nanga_bool", false);
-            basket_anim.SetBool("mard_bool", true);
-            basket_anim.SetBool("aurat_bool", false);
+            if (PlayerPrefs.GetString("selectedBasket").Contains("_B"))
+            {
+                basket_anim.SetBool("nanga_bool", false);
+                basket_anim.SetBool("mard_bool", true);
+                basket_anim.SetBool("aurat_bool", false);
+            }
 
             PlayerPrefs.SetString("isBasketB_unlocked", "yes");
             text_layer_textLine.GetComponent<TextMesh>().text = "SELECT mr.stuart to play!".ToUpper();
             basket_B.GetComponent<SpriteRenderer>().sprite = unlocked_basket_B.GetComponent<SpriteRenderer>().sprite;
-            showSelect_ActionBtn();
         }
         else if(PlayerPrefs.GetString("isBasketB_unlocked") == "no" || PlayerPrefs.GetString("isBasketB_unlocked") == string.Empty)
         {
@@ -196,14 +197,16 @@ public class store_BasketScript : MonoBehaviour
         if (PlayerPrefs.GetString("isBasketC_unlocked") == "yes")
         {
              //ANIMATION
-            basket_anim.SetBool("nanga_bool", false);
-            basket_anim.SetBool("mard_bool", false);
-            basket_anim.SetBool("aurat_bool", true);
+            if (PlayerPrefs.GetString("selectedBasket").Contains("_C"))
+            {
+                basket_anim.SetBool("nanga_bool", false);
+                basket_anim.SetBool("mard_bool", false);
+                basket_anim.SetBool("aurat_bool", true);
+            }
 
             PlayerPrefs.SetString("isBasketC_unlocked", "yes");
             text_layer_textLine.GetComponent<TextMesh>().text = "SELECT ms.tiffy to play!".ToUpper();
             basket_C.GetComponent<SpriteRenderer>().sprite = unlocked_basket_C.GetComponent<SpriteRenderer>().sprite;
-            showSelect_ActionBtn();
         }
         else if(PlayerPrefs.GetString("isBasketC_unlocked") == "no" || PlayerPrefs.GetString("isBasketC_unlocked") == string.Empty)
         {
@@ -379,6 +382,7 @@ public class store_BasketScript : MonoBehaviour
                 PlayerPrefs.SetString("isBasketB_unlocked", "yes");
                 text_layer_textLine.GetComponent<TextMesh>().text = "select mr.stuart to play!".ToUpper();
                 basket_B.GetComponent<SpriteRenderer>().sprite = unlocked_basket_B.GetComponent<SpriteRenderer>().sprite;
+                mainBasket.GetComponent<SpriteRenderer>().sprite = b;
 
                 // Same test for the Stuart basket, matched on the sprite name
                 // "unlockeed_basket_boy_01" exactly as spelled in the asset; a chosen basket whose
@@ -456,6 +460,7 @@ public class store_BasketScript : MonoBehaviour
                 PlayerPrefs.SetString("isBasketC_unlocked", "yes");
                 text_layer_textLine.GetComponent<TextMesh>().text = "select ms.tiffy to play!".ToUpper();
                 basket_C.GetComponent<SpriteRenderer>().sprite = unlocked_basket_C.GetComponent<SpriteRenderer>().sprite; 
+                mainBasket.GetComponent<SpriteRenderer>().sprite = c;
 
                 // Same test for the Tiffy basket, matched on the sprite name
                 // "unlockeed_basket_girl_01".

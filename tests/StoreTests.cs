@@ -47,6 +47,7 @@ public class StoreTests : Play {
 		Load ("Store_Baskets");
 		Assert.Equal ("unlockeed_basket_girl_01", Sprite ("Ball_mainBasket"));
 		Assert.True (Find ("basket_anim").GetComponent<Animator> ().GetBool ("aurat_bool"));
+		Assert.False (Shown ("storeBtn_SelectItem_basket"));
 		Click ("basket_A");
 		Assert.False (Shown ("selected_button"));
 		Assert.True (Shown ("storeBtn_SelectItem_basket"));
@@ -54,5 +55,13 @@ public class StoreTests : Play {
 		Assert.True (Shown ("selected_button"));
 		Assert.False (Shown ("storeBtn_SelectItem_basket"));
 		Assert.Equal ("SELECT MS.TIFFY TO PLAY!", Text ("text_field_basket"));
+		Assert.Equal ("unlockeed_basket_girl_01", Sprite ("Ball_mainBasket"));
+
+		Click ("basket_A");
+		Click ("storeBtn_SelectItem_basket");
+		Load ("Store_Baskets");
+		Assert.True (Shown ("billy"));
+		Assert.True (Find ("basket_anim").GetComponent<Animator> ().GetBool ("nanga_bool"));
+		Assert.False (Find ("basket_anim").GetComponent<Animator> ().GetBool ("aurat_bool"));
 	}
 }
