@@ -14,7 +14,7 @@ public class BallScript : MonoBehaviour {
 	public Color secondColor = new Color32(249,188,127,255);
 	public Color thirdColor = new Color32(42,56,81,255);
 	public Color fourthColor = new Color32(37,37,37,255);
-	float j=0.15f;
+	float dotScale=0.15f;
 	public AudioSource gameMusic_audio, ballTouchingGround_audio, launchBall_audio, basketAndar_audio, basketColliderTouch_audio, wallCollider_audio, coinCollider_audio, lifeCollider_audio, perfectScore_audio, objCollider_audio;
 	public Sprite girlBody,boyBody;
 
@@ -151,10 +151,10 @@ public class BallScript : MonoBehaviour {
 		for (i = 0; i < dotManualCount; i++) {
 			// Each dot is 0.005 smaller than the one before it. The first dot has scale 0.145 and
 			// the 20th has scale 0.05, so the trail tapers along the arc.
-			j = j - 0.005F;
+			dotScale = dotScale - 0.005F;
 			projDotList [i].name = "projDot_" + (i + 1);
 			projDotList [i].GetComponent<Renderer> ().enabled = false;
-			projDotList [i].transform.localScale = new Vector3 (j, j, 0);
+			projDotList [i].transform.localScale = new Vector3 (dotScale, dotScale, 0);
 		}
 		yRandStart = 0;
 
@@ -1086,8 +1086,8 @@ public class BallScript : MonoBehaviour {
 	}
 	IEnumerator ObscircleRot(float rotwaitsecs){
 		obs_circle.SetActive (true);
-		heythere += 1;
-		int run = heythere;
+		circleRunCounter += 1;
+		int run = circleRunCounter;
 		// rotFactor is reset to 1 here. Update then adds 0.5 to 5 degrees per frame depending on
 		// score, so the circle spins faster later in the run.
 		rotFactor = 1;
@@ -1096,7 +1096,7 @@ public class BallScript : MonoBehaviour {
 		circleRot = 1;	
 		// circleRot only increases, so this loop keeps the circle on the current basket until the
 		// circle is chosen again and a newer run takes over.
-		while (circleRot > 0 && run == heythere) {
+		while (circleRot > 0 && run == circleRunCounter) {
 				obs_circle.transform.position = tokri_back.transform.position;
 				obs_circle.transform.rotation = Quaternion.Euler (0, 0, rotFactor);
 				rotwaitsecs = 0.01f;
@@ -1443,7 +1443,7 @@ public class BallScript : MonoBehaviour {
 	Vector3 rotY;
 	float rotX = 0.01f;
 	float rotFactor;
-	int heythere;
+	int circleRunCounter;
 	float circleRot = 1;
 	Vector3 cameraPosY_Plane;
 	int planeRandSide;
