@@ -106,8 +106,6 @@ public class BallScript : MonoBehaviour {
 
 		tokri_cloth.GetComponent<SpriteRenderer> ().enabled = false;
 
-		var bird_animator = bird_anim.GetComponent<Animator> ();
-
 
 		startColor = firstColor;
 		startColor2 = secondColor;
@@ -118,8 +116,6 @@ public class BallScript : MonoBehaviour {
 		// This resets the fixed step to its normal 0.02 s. A slow-motion coroutine from an earlier
 		// scene may have left both values lowered.
 		Time.fixedDeltaTime = 0.02F * Time.timeScale;
-
-		var first_launch_animator = first_launch.GetComponent<Animator> ();
 
 		// A prefs value of 0 (never set) marks the first launch. The flag is written to 1 so the
 		// hint shows only once.
@@ -918,7 +914,6 @@ public class BallScript : MonoBehaviour {
 	}
 
 	IEnumerator ScoreCounter_Alpha(){
-		var score_anim = score_animator.GetComponent<Animator>();
 		tokri_scoreAnim_parent.transform.position = new Vector3 (tokri_back.transform.position.x - 1.4f, tokri_back.transform.position.y, 0);
 		tokri_scoreAnim.GetComponent<MeshRenderer> ().enabled = true;
 
@@ -937,7 +932,6 @@ public class BallScript : MonoBehaviour {
 
 	IEnumerator open_door_rot(){
 		rot_OpenDoor.SetActive (true);
-		var open_door_anim = rot_OpenDoor_anim.GetComponent<Animator> ();
 		if (randNo % 2 == 0) {
 			rot_OpenDoor.transform.position = new Vector3 (tokri_back.transform.position.x - 0.6f, tokri_back.transform.position.y +0.5f, 0);
 		} else { 
@@ -948,7 +942,6 @@ public class BallScript : MonoBehaviour {
 
 	IEnumerator hori_vertical_obs(){
 		hor_vert_obs.SetActive (true);
-		var hori_vert_anim = hor_vert_anim.GetComponent<Animator> ();
 		if (randNo % 2 != 0) {
 			hor_vert_obs_parent.transform.position = new Vector3(tokri_back.transform.position.x, tokri_back.transform.position.y, 0);
 			hor_vert_obs.transform.position = new Vector3 (tokri_back.transform.position.x, 0, 0);
@@ -1053,7 +1046,6 @@ public class BallScript : MonoBehaviour {
 
 	IEnumerator penduWork(){
 		pendu.SetActive (true);
-		var pendu_animMove = pendu_anim.GetComponent<Animator> ();
 		if (randNo % 2 == 0) {
 			pendu.transform.position = new Vector3 (tokri_back.transform.position.x,tokri_back.transform.position.y + 2.5f,tokri_back.transform.position.z); 
 		} else {
@@ -1065,7 +1057,6 @@ public class BallScript : MonoBehaviour {
 
 	IEnumerator rot_spike(){
 		rotating_spike.SetActive (true);
-		var spike_animMove = spike_anim.GetComponent<Animator> ();
 		rotY = new Vector3 (0, theCamera.transform.position.y + 0.3f, 0);
 
 		rotating_spike.transform.position = new Vector3 (rotX, rotY.y, 0);
