@@ -101,14 +101,14 @@ public class store_BasketScript : MonoBehaviour
         unlocked_basket_C.GetComponent<CircleCollider2D>().enabled = false;
 
         //REPLACE SPRITE
-        if(PlayerPrefs.GetString("choosenBasket").ToString() == string.Empty)
+        if(PlayerPrefs.GetString("choosenBasket") == string.Empty)
         {
             mainBasket.GetComponent<SpriteRenderer>().sprite = basket_A.GetComponent<SpriteRenderer>().sprite;
             basket_proto.GetComponent<SpriteRenderer>().sprite = basket_A.GetComponent<SpriteRenderer>().sprite;
             selection_ball_basket.transform.position = back_posA_sel;
             tick_Ball_basket.transform.position = back_posA_tick;
-            PlayerPrefs.SetString("choosenBasket", basket_A.name.ToString());
-            PlayerPrefs.SetString("selectedBasket", basket_A.name.ToString());
+            PlayerPrefs.SetString("choosenBasket", basket_A.name);
+            PlayerPrefs.SetString("selectedBasket", basket_A.name);
 
             billy.GetComponent<SpriteRenderer>().enabled = true;
             stuart.GetComponent<SpriteRenderer>().enabled = false;
@@ -124,7 +124,7 @@ public class store_BasketScript : MonoBehaviour
         {
             // A saved basket is found again by its object name with GameObject.Find, so basket
             // objects must keep the names they were saved under or these lookups return null.
-            PlayerPrefs.SetString("selectedBasket", PlayerPrefs.GetString("choosenBasket").ToString());
+            PlayerPrefs.SetString("selectedBasket", PlayerPrefs.GetString("choosenBasket"));
             mainBasket.GetComponent<SpriteRenderer>().sprite = GameObject.Find(PlayerPrefs.GetString("choosenBasket")).GetComponent<SpriteRenderer>().sprite;
             basket_proto.GetComponent<SpriteRenderer>().sprite = GameObject.Find(PlayerPrefs.GetString("choosenBasket")).GetComponent<SpriteRenderer>().sprite;
             // The highlight and tick follow the saved basket's own position; z is fixed at 8 for
@@ -261,7 +261,7 @@ public class store_BasketScript : MonoBehaviour
             // must keep those suffixes.
             if (PlayerPrefs.GetString("selectedBasket").Contains("_A"))
                 {
-                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket").ToString());
+                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket"));
                     selection_ball_basket.transform.position = back_posA_sel;
                     tick_Ball_basket.transform.position = back_posA_tick;
                     mainBasket.GetComponent<SpriteRenderer>().sprite = GameObject.Find(PlayerPrefs.GetString("choosenBasket")).GetComponent<SpriteRenderer>().sprite;
@@ -270,7 +270,7 @@ public class store_BasketScript : MonoBehaviour
                 }
                 else if(PlayerPrefs.GetString("selectedBasket").Contains("_B"))
                 {
-                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket").ToString());
+                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket"));
                     selection_ball_basket.transform.position = back_posB_sel;
                     tick_Ball_basket.transform.position = back_posB_tick;
                     mainBasket.GetComponent<SpriteRenderer>().sprite = GameObject.Find(PlayerPrefs.GetString("choosenBasket")).GetComponent<SpriteRenderer>().sprite;
@@ -279,7 +279,7 @@ public class store_BasketScript : MonoBehaviour
                 }
                 else if(PlayerPrefs.GetString("selectedBasket").Contains("_C"))
                 {
-                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket").ToString());
+                    PlayerPrefs.SetString("choosenBasket", PlayerPrefs.GetString("selectedBasket"));
                     selection_ball_basket.transform.position = back_posC_sel;
                     tick_Ball_basket.transform.position = back_posC_tick;
                     mainBasket.GetComponent<SpriteRenderer>().sprite = GameObject.Find(PlayerPrefs.GetString("choosenBasket")).GetComponent<SpriteRenderer>().sprite;
@@ -335,7 +335,7 @@ public class store_BasketScript : MonoBehaviour
 
             
             selection_ball_basket.transform.position = back_posA_sel;
-            PlayerPrefs.SetString("selectedBasket", basket_A.name.ToString());
+            PlayerPrefs.SetString("selectedBasket", basket_A.name);
             hideAll_ActionButton ();
 
             // Decides tick versus select button by the sprite name of the chosen basket's object:
@@ -360,7 +360,7 @@ public class store_BasketScript : MonoBehaviour
 
 		} else if (this.gameObject.name == basket_B.name) {
             selection_ball_basket.transform.position = back_posB_sel;
-            PlayerPrefs.SetString("selectedBasket", basket_B.name.ToString());
+            PlayerPrefs.SetString("selectedBasket", basket_B.name);
             hideAll_ActionButton ();
 
             //ANIMATION
@@ -438,7 +438,7 @@ public class store_BasketScript : MonoBehaviour
             
 		} else if (this.gameObject.name == basket_C.name) {
             selection_ball_basket.transform.position = back_posC_sel;
-            PlayerPrefs.SetString("selectedBasket", basket_C.name.ToString());
+            PlayerPrefs.SetString("selectedBasket", basket_C.name);
             hideAll_ActionButton ();
 
             //ANIMATION
